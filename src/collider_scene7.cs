@@ -53,7 +53,6 @@ public int counttt3;
 
 			// Sketching makes a dot fully opaque, marking it as drawn.
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 		// The total compared here must equal the number of "dotss2" dots placed for garment one.
 		// Any other count means the step never completes.
 		if (count == 115) {
@@ -82,6 +81,7 @@ public int counttt3;
 			GameObject.Find("cutting_button").GetComponent<Animator>().enabled=true;
 
 		}
+		}
 
 		if (transform.gameObject.transform.name == "cutting_machine" && col.gameObject.transform.tag == "dotss2") {
 
@@ -92,7 +92,6 @@ public int counttt3;
 			
 			// Cutting hides the dot by setting all colour channels and alpha to 0.
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(0f,0f,0f,0f);
-		}
 		if (countt == 115) {
 			
 			GameObject.Find("cutsound").GetComponent<AudioSource>().Stop();
@@ -129,6 +128,7 @@ public int counttt3;
 
 			GameObject.Find ("stiching_button").GetComponent<Animator> ().enabled = true;
 		}
+		}
 
 
 		// The stitching step counts "cross" marks and shows each one at full opacity.
@@ -140,7 +140,6 @@ public int counttt3;
 			Debug.Log("counttt"+counttt);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 
 		// 118 must match the number of "cross" marks for garment one.
 		if (counttt == 118) {
@@ -206,6 +205,7 @@ public int counttt3;
 			GameObject.Find ("sketch_button1").GetComponent<Animator> ().enabled = true;
 
 		}
+		}
 
 
 
@@ -216,7 +216,6 @@ public int counttt3;
 			Debug.Log("count"+count);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 		// Garment two has 108 sketch dots, tagged "dotss3".
 		if (count2 == 108) {
 			
@@ -242,6 +241,7 @@ public int counttt3;
 			GameObject.Find ("cutting_button1").GetComponent<Animator> ().enabled = true;
 			
 		}
+		}
 		
 		if (transform.gameObject.transform.name == "cutting_machine" && col.gameObject.transform.tag == "dotss3") {
 			
@@ -251,7 +251,6 @@ public int counttt3;
 			Debug.Log("count2"+count2);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(0f,0f,0f,0f);
-		}
 		// The cutting total for garment two is also 108. The sketch and cut totals must agree with
 		// the same dot set.
 		if (countt2 == 108) {
@@ -289,6 +288,7 @@ public int counttt3;
 			
 			GameObject.Find ("stiching_button1").GetComponent<Animator> ().enabled = true;
 		}
+		}
 		
 		
 		if (transform.gameObject.transform.name == "stiching_machine" && col.gameObject.transform.tag == "cross2") {
@@ -299,7 +299,6 @@ public int counttt3;
 			Debug.Log("counttt2"+counttt);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 		
 		// Garment two has 91 stitch marks, tagged "cross2".
 		if (counttt2 == 91) {
@@ -363,6 +362,7 @@ public int counttt3;
 			GameObject.Find ("sketch_button2").GetComponent<Animator> ().enabled = true;
 			
 		}
+		}
 
 
 
@@ -373,7 +373,6 @@ public int counttt3;
 			Debug.Log("count3"+count3);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 		// Garment three has 118 sketch dots, tagged "dotss4". The cutting check below uses the
 		// same total.
 		if (count3 == 118) {
@@ -400,6 +399,7 @@ public int counttt3;
 			GameObject.Find ("cutting_button2").GetComponent<Animator> ().enabled = true;
 			
 		}
+		}
 		
 		if (transform.gameObject.transform.name == "cutting_machine" && col.gameObject.transform.tag == "dotss4") {
 			
@@ -409,7 +409,6 @@ public int counttt3;
 			Debug.Log("count3"+count3);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(0f,0f,0f,0f);
-		}
 		if (countt3 == 118) {
 			
 			GameObject.Find ("cutsound").GetComponent<AudioSource> ().Stop ();
@@ -443,6 +442,7 @@ public int counttt3;
 			
 			GameObject.Find ("stiching_button2").GetComponent<Animator> ().enabled = true;
 		}
+		}
 		
 		
 		if (transform.gameObject.transform.name == "stiching_machine" && col.gameObject.transform.tag == "cross3") {
@@ -453,7 +453,6 @@ public int counttt3;
 			Debug.Log("counttt3"+counttt3);
 			
 			col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,1f);
-		}
 		
 		// The final stitch total is 110, tagged "cross3". This branch plays the celebration
 		// effects and lowers "next" instead of unlocking another round.
@@ -496,6 +495,7 @@ public int counttt3;
 			// "next" stops at local y -0.31 here, not the -2.4 used by the cleaning scene, to fit
 			// this screen's layout.
 			iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("y", -0.31f, "easetype", iTween.EaseType.easeInOutBounce, "time", 2f, "islocal", true));
+		}
 		}
 
 

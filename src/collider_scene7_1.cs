@@ -24,9 +24,8 @@ public class collider_scene7_1 : MonoBehaviour {
 			wwcount++;
 			Debug.Log("wwcount"+wwcount);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
-		// The check uses exact equality, so the step finishes on the entry that brings the count
-		// to 182. It is tested on every trigger entry, not only on dotss2 hits.
+		// The check uses exact equality, so the step finishes on the dotss2 entry that brings the
+		// count to 182.
 		if(wwcount==182)
 		{
 		GameObject.Find("skechsound").GetComponent<AudioSource>().Stop();
@@ -46,6 +45,7 @@ public class collider_scene7_1 : MonoBehaviour {
 		(GameObject.Find("cutting_button").GetComponent("Animator") as Animator).enabled=true;
 
 		}
+		}
 		// Each sewing stage counts on its own field: cross, then cross2, then cross3. In every
 		// case the machine's count must reach the set number.
 		if(this.gameObject.transform.name=="stiching_machine" && col.gameObject.transform.tag=="cross")
@@ -53,7 +53,6 @@ public class collider_scene7_1 : MonoBehaviour {
 			wwcounttt++;
 			Debug.Log("wwcounttt"+wwcounttt);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
 		// 115 cross marks finish sewing the first outfit. This moves the game on to the second set
 		// of step buttons and garments.
 		if(wwcounttt==115)
@@ -99,6 +98,7 @@ public class collider_scene7_1 : MonoBehaviour {
 
 
 		}
+		}
 
 		//for appernal
 
@@ -107,7 +107,6 @@ public class collider_scene7_1 : MonoBehaviour {
 			newcount2++;
 			Debug.Log("newcount2"+newcount2);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
 		// 93 dotss3 dots complete the sketch for the second outfit. This unlocks cutting_button1,
 		// not cutting_button.
 		if(newcount2==93)
@@ -126,13 +125,13 @@ public class collider_scene7_1 : MonoBehaviour {
 			(GameObject.Find("cutting_button1").GetComponent("Animator") as Animator).enabled = true;
 
 		}
+		}
 
 		if(this.gameObject.transform.name=="stiching_machine" && col.gameObject.transform.tag=="cross2")
 		{
 			newcounttt2++;
 			Debug.Log("newcounttt2"+newcounttt2);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
 		// 82 cross2 marks finish the second outfit. The buttons with suffix 1 are swapped for
 		// those with suffix 2, and apparel1 is shown in place of frok1.
 		if(newcounttt2==82)
@@ -172,13 +171,13 @@ public class collider_scene7_1 : MonoBehaviour {
 			(GameObject.Find("sketch_button2").GetComponent("Animator") as Animator).enabled= true;
 
 		}
+		}
 
 		if(this.gameObject.transform.name=="sketching_hand" && col.gameObject.transform.tag=="dotss4")
 		{
 			aacount3++;
 			Debug.Log("aacount3"+aacount3);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
 		// 175 dotss4 dots complete the third sketch. This unlocks cutting_button2.
 		if(aacount3==175)
 		{
@@ -195,12 +194,12 @@ public class collider_scene7_1 : MonoBehaviour {
 			(GameObject.Find("cutting_button2").GetComponent("tk2dButton") as tk2dButton).enabled = true;
 			(GameObject.Find("cutting_button2").GetComponent("Animator") as Animator).enabled = true;
 		}
+		}
 		if(this.gameObject.transform.name=="stiching_machine" && col.gameObject.transform.tag=="cross3")
 		{
 			aacounttt3++;
 			Debug.Log("counttt3"+aacounttt3);
 			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
-		}
 		// 153 cross3 marks finish the last outfit. Instead of unlocking another step, this brings
 		// in the "next" button.
 		if(aacounttt3==153)
@@ -222,6 +221,7 @@ public class collider_scene7_1 : MonoBehaviour {
 			// shown or enabled anywhere else in this script.
 			iTween.MoveTo (GameObject.Find("next"), iTween.Hash (
 				"y", -0.31f, "easetype",iTween.EaseType.easeInOutBounce, "time", 2.0f, "islocal", true));
+		}
 		}
 	}
 
