@@ -21,8 +21,8 @@ public class LoadingScene : MonoBehaviour {
 		case 8: Application.LoadLevel ("scene7_sketching1"); break;
 		case 9: Application.LoadLevel ("scene8_kitchen"); break;
 		case 10: Application.LoadLevel ("scen8"); break;
-		case 11: Application.LoadLevel ("mainscene"); break;
 		case 12: Application.LoadLevel ("scene9_serving"); break;
+		case 11:
 		case 100: Application.LoadLevel ("mainscene"); break;
 		}
 	}
