@@ -23,7 +23,7 @@ public static class Program
 		}
 	}
 
-	/// <summary>Object names may hold spaces ("texture1 (3)"), so a name runs to the next known word.</summary>
+	/// <summary>Object names may hold spaces ("texture1 (3)"), so a name is every word before the command's trailing arguments.</summary>
 	static void Run(string[] words)
 	{
 		string command = words[0];
