@@ -63,6 +63,7 @@ public class collider_cuttingmachineonly : MonoBehaviour {
 				only++;
 				Debug.Log ("only" + only);
 				col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (0f, 0f, 0f, 0f);
+				col.gameObject.GetComponent<BoxCollider> ().enabled = false;
 				// 96 must equal the number of dotss3 dots.
 				if (only == 96) {
 		GameObject.Find ("cutsound").GetComponent<AudioSource> ().Stop();
@@ -88,6 +89,7 @@ public class collider_cuttingmachineonly : MonoBehaviour {
 				aakhri++;
 				Debug.Log ("aakhri" + aakhri);
 				col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (0f, 0f, 0f, 0f);
+				col.gameObject.GetComponent<BoxCollider> ().enabled = false;
 				// 185 must equal the number of dotss4 dots.
 				if (aakhri == 185) {
 		GameObject.Find ("cutsound").GetComponent<AudioSource> ().Stop();

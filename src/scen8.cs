@@ -54,8 +54,8 @@ public class scen8 : MonoBehaviour {
 		// so each call branches on its own num.
 		GameManager.Instance.texture_selected = num;
 		// Nothing stops an earlier run. Quick repeated taps start overlapping coroutines, and each
-		// one still applies its own choice. Because all branches wait the same amount except value
-		// 1, the last tap normally lands last.
+		// one still applies its own choice. Because all branches wait the same amount, the last tap
+		// lands last.
 		StartCoroutine (hello ());
 	}
 
@@ -73,9 +73,7 @@ public class scen8 : MonoBehaviour {
 		// "sprite".
 		if (GameManager.Instance.texture_selected == 1) {
 
-			// This branch waits .01 s before the swap, while every other branch waits .1 s. A tap
-			// on 1 therefore appears about 0.09 s sooner than the rest.
-			yield return new WaitForSeconds (.01f);
+			yield return new WaitForSeconds (.1f);
 			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
 			yield return new WaitForSeconds (.1f);
 			GameObject.Find ("sparkle").GetComponent<AudioSource> ().Play ();

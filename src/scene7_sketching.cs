@@ -124,6 +124,7 @@ public class scene7_sketching : MonoBehaviour {
         GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("click").GetComponent<AudioSource>().Play();
         GameObject.Find("hit3").GetComponent<ParticleSystem>().Play();
+        GameObject.Find("stichmachine_on").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("stichmachine_on").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("stichmachine_on").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled = true;

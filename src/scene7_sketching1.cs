@@ -105,6 +105,7 @@ public class scene7_sketching1 : MonoBehaviour {
 		GameObject.Find("hand1").GetComponent<SpriteRenderer>().enabled=false;
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 		GameObject.Find("hit3").GetComponent<ParticleSystem>().Play();
+		GameObject.Find("stichmachine_on").GetComponent<SpriteRenderer>().enabled=false;
 		
 		GameObject.Find("stichmachine_on").GetComponent<tk2dButton>().enabled=false;
 		

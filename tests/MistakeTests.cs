@@ -61,4 +61,15 @@ public class MistakeTests
 		Assert.True(Game.Find("hand1").GetComponent<SpriteRenderer>().enabled);
 		Assert.False(Game.Enabled<tk2dButton>("bowl1"));
 	}
+
+	[Fact]
+	public void A_cut_dot_that_the_cutter_passes_again_counts_once()
+	{
+		Game.Load("scene7_sketching1");
+		StoryTests.Sketch(new[] { 182, 140, 115 });
+		StoryTests.SketchAndStartCutting(1, 93);
+		for (int pass = 0; pass < 48; pass++) Game.Sweep("cutting_machine", "dotss3", 2);
+		Engine.Wait(1.5f);
+		Assert.False(Game.Enabled<tk2dButton>("stiching_button1"));
+	}
 }

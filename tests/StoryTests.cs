@@ -92,20 +92,32 @@ public class StoryTests
 		Assert.Equal("scene6_pressing", Game.Next());
 	}
 
-	/// <summary>Sketches, cuts and stitches the three garments in turn, one contact a frame.</summary>
-	static void Sketch(int[] contacts)
+	static readonly string[] Dots = { "dotss2", "dotss3", "dotss4" };
+
+	/// <summary>Sketches a garment (round 0 to 2) and switches the cutter on over it.</summary>
+	internal static void SketchAndStartCutting(int round, int sketch)
 	{
-		string[] tags = { "dotss2", "dotss3", "dotss4" }, crosses = { "cross", "cross2", "cross3" };
-		for (int round = 0; round < 3; round++)
+		string suffix = round == 0 ? "" : round.ToString();
+		Game.Tap("sketch_button" + suffix);
+		Game.Sweep("sketching_hand", Dots[round], sketch);
+		Engine.Wait(1f);
+		Game.Tap("cutting_button" + suffix);
+		Engine.Wait(6f);
+		Game.Tap("cuttingmachine_on" + suffix);
+	}
+
+	/// <summary>
+	/// Sketches, cuts and stitches a garment for each three contact counts, one contact a frame;
+	/// after the third garment, next comes down.
+	/// </summary>
+	internal static void Sketch(int[] contacts)
+	{
+		string[] crosses = { "cross", "cross2", "cross3" };
+		for (int round = 0; round < contacts.Length / 3; round++)
 		{
 			string suffix = round == 0 ? "" : round.ToString();
-			Game.Tap("sketch_button" + suffix);
-			Game.Sweep("sketching_hand", tags[round], contacts[round * 3]);
-			Engine.Wait(1f);
-			Game.Tap("cutting_button" + suffix);
-			Engine.Wait(6f);
-			Game.Tap("cuttingmachine_on" + suffix);
-			Game.Sweep("cutting_machine", tags[round], contacts[round * 3 + 1]);
+			SketchAndStartCutting(round, contacts[round * 3]);
+			Game.Sweep("cutting_machine", Dots[round], contacts[round * 3 + 1]);
 			Engine.Wait(1.5f);
 			Game.Tap("stiching_button" + suffix);
 			Engine.Wait(4f);
@@ -113,6 +125,7 @@ public class StoryTests
 			Game.Sweep("stiching_machine", crosses[round], contacts[round * 3 + 2]);
 			Engine.Wait(1.5f);
 		}
+		if (contacts.Length < 9) return;
 		Engine.Wait(2f);
 		Assert.True(Game.Find("apparel1").activeSelf);
 		Assert.Equal(-0.31f, Game.Y("next"), 3);
