@@ -8,7 +8,7 @@ public class ReverseNormals : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		MeshFilter meshFilter = base.GetComponent(typeof(MeshFilter)) as MeshFilter;
+		MeshFilter meshFilter = base.GetComponent<MeshFilter>();
 		if (meshFilter != null)
 		{
 			Mesh mesh = meshFilter.mesh;

@@ -23,7 +23,7 @@ public class collider_scene7_1 : MonoBehaviour {
 			// again. Setting the colour to opaque white is what shows the dot as traced.
 			wwcount++;
 			Debug.Log("wwcount"+wwcount);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// The check uses exact equality, so the step finishes on the dotss2 entry that brings the
 		// count to 182.
 		if(wwcount==182)
@@ -31,7 +31,7 @@ public class collider_scene7_1 : MonoBehaviour {
 		GameObject.Find("skechsound").GetComponent<AudioSource>().Stop();
 		GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 		GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-		(GameObject.Find("sketching_hand").GetComponent("Animator") as Animator).enabled=false;
+		GameObject.Find("sketching_hand").GetComponent<Animator>().enabled=false;
 			
 		Debug.Log("update");
 		// The hand rises to local y 6.66 over 1 second. Its collider is switched off halfway
@@ -40,9 +40,9 @@ public class collider_scene7_1 : MonoBehaviour {
 				"y", 6.66f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 		yield return new WaitForSeconds(0.5f);
 
-		(GameObject.Find("sketching_hand").GetComponent("BoxCollider") as Collider).enabled = false;
-		(GameObject.Find("cutting_button").GetComponent("tk2dButton") as tk2dButton).enabled = true;
-		(GameObject.Find("cutting_button").GetComponent("Animator") as Animator).enabled=true;
+		GameObject.Find("sketching_hand").GetComponent<BoxCollider>().enabled = false;
+		GameObject.Find("cutting_button").GetComponent<tk2dButton>().enabled = true;
+		GameObject.Find("cutting_button").GetComponent<Animator>().enabled=true;
 
 		}
 		}
@@ -52,7 +52,7 @@ public class collider_scene7_1 : MonoBehaviour {
 		{
 			wwcounttt++;
 			Debug.Log("wwcounttt"+wwcounttt);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// 115 cross marks finish sewing the first outfit. This moves the game on to the second set
 		// of step buttons and garments.
 		if(wwcounttt==115)
@@ -60,10 +60,10 @@ public class collider_scene7_1 : MonoBehaviour {
 			GameObject.Find("stichsound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 			GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-			(GameObject.Find("grill").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("needle").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("obj").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("thread_anim").GetComponent("Animator") as Animator).enabled=false;
+			GameObject.Find("grill").GetComponent<Animator>().enabled=false;
+			GameObject.Find("needle").GetComponent<Animator>().enabled=false;
+			GameObject.Find("obj").GetComponent<Animator>().enabled=false;
+			GameObject.Find("thread_anim").GetComponent<Animator>().enabled=false;
 
 			Debug.Log("update");
 			// The grill moves to local (0.67, 8.9) over 1 second. The machine collider is disabled
@@ -71,29 +71,29 @@ public class collider_scene7_1 : MonoBehaviour {
 			iTween.MoveTo (GameObject.Find("grill"), iTween.Hash (
 				"x", 0.67f,"y", 8.9f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("stiching_machine").GetComponent("BoxCollider") as Collider).enabled=false;
+			GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled=false;
 			yield return new WaitForSeconds(0.5f);
 
-			(GameObject.Find("sketch_button").GetComponent("SpriteRenderer") as Renderer).enabled = false;	
-			(GameObject.Find("cutting_button").GetComponent("SpriteRenderer") as Renderer).enabled = false;	
-			(GameObject.Find("stiching_button").GetComponent("SpriteRenderer") as Renderer).enabled = false;
+			GameObject.Find("sketch_button").GetComponent<SpriteRenderer>().enabled = false;	
+			GameObject.Find("cutting_button").GetComponent<SpriteRenderer>().enabled = false;	
+			GameObject.Find("stiching_button").GetComponent<SpriteRenderer>().enabled = false;
 
-			(GameObject.Find("sketch_button1").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("cutting_button1").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("stiching_button1").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
+			GameObject.Find("sketch_button1").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("cutting_button1").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("stiching_button1").GetComponent<SpriteRenderer>().enabled = true;	
 
 			// frok1 replaces cap1 as the garment being worked on for the next round of sketching.
 			frok1.SetActive(true);
 			cap1.SetActive(false);
 
-			(GameObject.Find("cuttingmachine_on1").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("stichmachine_on1").GetComponent("SpriteRenderer") as Renderer).enabled = true;
+			GameObject.Find("cuttingmachine_on1").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("stichmachine_on1").GetComponent<SpriteRenderer>().enabled = true;
 
 			// There is a short pause after the new buttons appear. Only then is the sketch button
 			// made clickable and animated, which starts the next outfit.
 			yield return new WaitForSeconds(0.2f);
-			(GameObject.Find("sketch_button1").GetComponent("tk2dButton") as tk2dButton).enabled= true;
-			(GameObject.Find("sketch_button1").GetComponent("Animator") as Animator).enabled= true;
+			GameObject.Find("sketch_button1").GetComponent<tk2dButton>().enabled= true;
+			GameObject.Find("sketch_button1").GetComponent<Animator>().enabled= true;
 
 
 
@@ -106,7 +106,7 @@ public class collider_scene7_1 : MonoBehaviour {
 		{
 			newcount2++;
 			Debug.Log("newcount2"+newcount2);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// 93 dotss3 dots complete the sketch for the second outfit. This unlocks cutting_button1,
 		// not cutting_button.
 		if(newcount2==93)
@@ -114,15 +114,15 @@ public class collider_scene7_1 : MonoBehaviour {
 			GameObject.Find("skechsound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 			GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-			(GameObject.Find("sketching_hand").GetComponent("Animator") as Animator).enabled=false;
+			GameObject.Find("sketching_hand").GetComponent<Animator>().enabled=false;
 
 			Debug.Log("update");
 			iTween.MoveTo (GameObject.Find("sketching_hand"), iTween.Hash (
 				"y", 6.66f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("sketching_hand").GetComponent("BoxCollider") as Collider).enabled = false;
-			(GameObject.Find("cutting_button1").GetComponent("tk2dButton") as tk2dButton).enabled = true;
-			(GameObject.Find("cutting_button1").GetComponent("Animator") as Animator).enabled = true;
+			GameObject.Find("sketching_hand").GetComponent<BoxCollider>().enabled = false;
+			GameObject.Find("cutting_button1").GetComponent<tk2dButton>().enabled = true;
+			GameObject.Find("cutting_button1").GetComponent<Animator>().enabled = true;
 
 		}
 		}
@@ -131,7 +131,7 @@ public class collider_scene7_1 : MonoBehaviour {
 		{
 			newcounttt2++;
 			Debug.Log("newcounttt2"+newcounttt2);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// 82 cross2 marks finish the second outfit. The buttons with suffix 1 are swapped for
 		// those with suffix 2, and apparel1 is shown in place of frok1.
 		if(newcounttt2==82)
@@ -139,36 +139,36 @@ public class collider_scene7_1 : MonoBehaviour {
 			GameObject.Find("stichsound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 			GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-			(GameObject.Find("grill").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("needle").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("obj").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("thread_anim").GetComponent("Animator") as Animator).enabled=false;
+			GameObject.Find("grill").GetComponent<Animator>().enabled=false;
+			GameObject.Find("needle").GetComponent<Animator>().enabled=false;
+			GameObject.Find("obj").GetComponent<Animator>().enabled=false;
+			GameObject.Find("thread_anim").GetComponent<Animator>().enabled=false;
 			Debug.Log("update");
 			iTween.MoveTo (GameObject.Find("grill"), iTween.Hash (
 				"x", 0.67f,"y", 8.9f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("stiching_machine").GetComponent("BoxCollider") as Collider).enabled=false;
+			GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled=false;
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("sketch_button1").GetComponent("SpriteRenderer") as Renderer).enabled = false;	
-			(GameObject.Find("cutting_button1").GetComponent("SpriteRenderer") as Renderer).enabled = false;	
-			(GameObject.Find("stiching_button1").GetComponent("SpriteRenderer") as Renderer).enabled = false;
+			GameObject.Find("sketch_button1").GetComponent<SpriteRenderer>().enabled = false;	
+			GameObject.Find("cutting_button1").GetComponent<SpriteRenderer>().enabled = false;	
+			GameObject.Find("stiching_button1").GetComponent<SpriteRenderer>().enabled = false;
 
-			(GameObject.Find("sketch_button2").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("cutting_button2").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("stiching_button2").GetComponent("SpriteRenderer") as Renderer).enabled = true;
+			GameObject.Find("sketch_button2").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("cutting_button2").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("stiching_button2").GetComponent<SpriteRenderer>().enabled = true;
 
 			// Only one of the garment objects is active at a time, following the order cap1, then
 			// frok1, then apparel1.
 			frok1.SetActive(false);
 			apparel1.SetActive(true);
 
-			(GameObject.Find("cuttingmachine_on2").GetComponent("SpriteRenderer") as Renderer).enabled = true;	
-			(GameObject.Find("stichmachine_on2").GetComponent("SpriteRenderer") as Renderer).enabled = true;
+			GameObject.Find("cuttingmachine_on2").GetComponent<SpriteRenderer>().enabled = true;	
+			GameObject.Find("stichmachine_on2").GetComponent<SpriteRenderer>().enabled = true;
 
 			yield return new WaitForSeconds(0.2f);
 
-			(GameObject.Find("sketch_button2").GetComponent("tk2dButton") as tk2dButton).enabled= true;
-			(GameObject.Find("sketch_button2").GetComponent("Animator") as Animator).enabled= true;
+			GameObject.Find("sketch_button2").GetComponent<tk2dButton>().enabled= true;
+			GameObject.Find("sketch_button2").GetComponent<Animator>().enabled= true;
 
 		}
 		}
@@ -177,29 +177,29 @@ public class collider_scene7_1 : MonoBehaviour {
 		{
 			aacount3++;
 			Debug.Log("aacount3"+aacount3);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// 175 dotss4 dots complete the third sketch. This unlocks cutting_button2.
 		if(aacount3==175)
 		{
 			GameObject.Find("skechsound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 			GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-			(GameObject.Find("sketching_hand").GetComponent("Animator") as Animator).enabled=false;
+			GameObject.Find("sketching_hand").GetComponent<Animator>().enabled=false;
 
 			Debug.Log("update");
 			iTween.MoveTo (GameObject.Find("sketching_hand"), iTween.Hash (
 				"y", 6.66f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("sketching_hand").GetComponent("BoxCollider") as Collider).enabled = false;
-			(GameObject.Find("cutting_button2").GetComponent("tk2dButton") as tk2dButton).enabled = true;
-			(GameObject.Find("cutting_button2").GetComponent("Animator") as Animator).enabled = true;
+			GameObject.Find("sketching_hand").GetComponent<BoxCollider>().enabled = false;
+			GameObject.Find("cutting_button2").GetComponent<tk2dButton>().enabled = true;
+			GameObject.Find("cutting_button2").GetComponent<Animator>().enabled = true;
 		}
 		}
 		if(this.gameObject.transform.name=="stiching_machine" && col.gameObject.transform.tag=="cross3")
 		{
 			aacounttt3++;
 			Debug.Log("counttt3"+aacounttt3);
-			(col.gameObject.GetComponent("SpriteRenderer") as SpriteRenderer).color = new Color (1f,1f,1f,1f);
+			col.gameObject.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,1f);
 		// 153 cross3 marks finish the last outfit. Instead of unlocking another step, this brings
 		// in the "next" button.
 		if(aacounttt3==153)
@@ -207,15 +207,15 @@ public class collider_scene7_1 : MonoBehaviour {
 			GameObject.Find("stichsound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("sparkle").GetComponent<AudioSource>().Play();
 			GameObject.Find("gud").GetComponent<ParticleSystem>().Play();
-			(GameObject.Find("grill").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("needle").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("obj").GetComponent("Animator") as Animator).enabled=false;
-			(GameObject.Find("thread_anim").GetComponent("Animator") as Animator).enabled=false;
+			GameObject.Find("grill").GetComponent<Animator>().enabled=false;
+			GameObject.Find("needle").GetComponent<Animator>().enabled=false;
+			GameObject.Find("obj").GetComponent<Animator>().enabled=false;
+			GameObject.Find("thread_anim").GetComponent<Animator>().enabled=false;
 			Debug.Log("update");
 			iTween.MoveTo (GameObject.Find("grill"), iTween.Hash (
 				"x", 0.67f,"y", 8.9f, "islocal" ,true, "time", 1.0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.5f);
-			(GameObject.Find("stiching_machine").GetComponent("BoxCollider") as Collider).enabled=false;
+			GameObject.Find("stiching_machine").GetComponent<BoxCollider>().enabled=false;
 			yield return new WaitForSeconds(0.5f);
 			// The "next" button drops to local y -0.31 with a bounce over 2 seconds. It is not
 			// shown or enabled anywhere else in this script.

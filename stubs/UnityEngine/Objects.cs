@@ -63,14 +63,6 @@ namespace UnityEngine
 			return type.Assembly != typeof(GameObject).Assembly || type.IsAbstract ? null : AddComponent(type);
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components)
-				for (Type t = c.GetType(); t != null; t = t.BaseType) if (t.Name == type) return c;
-			Type known = typeof(GameObject).Assembly.GetTypes().FirstOrDefault(t => t.Name == type && typeof(Component).IsAssignableFrom(t));
-			return known == null ? null : GetComponent(known);
-		}
-
 		public T[] GetComponents<T>() where T : Component { return components.OfType<T>().ToArray(); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -113,8 +105,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		/// <summary>Sets the blank state that depends on the object the component joined.</summary>
 		internal virtual void Added() { }
