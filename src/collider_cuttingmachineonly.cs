@@ -25,8 +25,8 @@ public class collider_cuttingmachineonly : MonoBehaviour {
 	IEnumerator OnTriggerEnter(Collider col)
 	{
 		// Dots are counted only when this script sits on the object named cutting_machine.
-		if((gameObject.transform).name== "cutting_machine")
-	{	if ((col.gameObject.transform).tag == "dotss2") {
+		if(gameObject.transform.name== "cutting_machine")
+	{	if (col.gameObject.transform.tag == "dotss2") {
 				pehla++;
 				Debug.Log ("countt" + pehla);
 				// The cut dot is made fully transparent and its collider disabled, so it cannot be
@@ -59,7 +59,7 @@ public class collider_cuttingmachineonly : MonoBehaviour {
 		GameObject.Find ("stiching_button").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("stiching_button").GetComponent<Animator> ().enabled = true;
 				}
-			} else if ((col.gameObject.transform).tag == "dotss3") {
+			} else if (col.gameObject.transform.tag == "dotss3") {
 				only++;
 				Debug.Log ("only" + only);
 				col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (0f, 0f, 0f, 0f);
@@ -85,7 +85,7 @@ public class collider_cuttingmachineonly : MonoBehaviour {
 		GameObject.Find ("stiching_button1").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("stiching_button1").GetComponent<Animator> ().enabled = true;
 				}
-			} else if ((col.gameObject.transform).tag == "dotss4") {
+			} else if (col.gameObject.transform.tag == "dotss4") {
 				aakhri++;
 				Debug.Log ("aakhri" + aakhri);
 				col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (0f, 0f, 0f, 0f);

@@ -22,7 +22,7 @@ public class collider_scene8 : MonoBehaviour
 		/// </summary>
 		IEnumerator OnTriggerEnter (Collider col)
 		{
-				if (this.gameObject.transform.name == "colliderd" && col.GetComponent<Collider> ().gameObject.transform.name == "bowl") {
+				if (this.gameObject.transform.name == "colliderd" && col.gameObject.transform.name == "bowl") {
 						Debug.Log ("colliderrrrr chal rha hai");
 			
 						// Removing Drag1 before anything else stops the player from dragging the
@@ -56,7 +56,7 @@ public class collider_scene8 : MonoBehaviour
 						// bowl5. No object named bowl3 is used.
 						GameObject.Find ("bowl1").GetComponent<tk2dButton> ().enabled = true;
 				}
-				if (this.gameObject.transform.name == "colliderd" && col.GetComponent<Collider> ().gameObject.transform.name == "bowl1") {
+				if (this.gameObject.transform.name == "colliderd" && col.gameObject.transform.name == "bowl1") {
 						Debug.Log ("colliderrrrr chal rha hai");
 						Destroy (GameObject.Find ("bowl1").GetComponent<Drag1> ());
 						GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
@@ -79,7 +79,7 @@ public class collider_scene8 : MonoBehaviour
 						GameObject.Find ("bowl2").GetComponent<BoxCollider> ().enabled = true;
 				}
 
-				if (this.gameObject.transform.name == "colliderd" && col.GetComponent<Collider> ().gameObject.transform.name == "bowl2") {
+				if (this.gameObject.transform.name == "colliderd" && col.gameObject.transform.name == "bowl2") {
 						Debug.Log ("colliderrrrr chal rha hai");
 						Destroy (GameObject.Find ("bowl2").GetComponent<Drag1> ());
 						GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
@@ -97,7 +97,7 @@ public class collider_scene8 : MonoBehaviour
 						GameObject.Find ("bowl4").GetComponent<BoxCollider> ().enabled = true;
 				}
 
-				if (this.gameObject.transform.name == "colliderd" && col.GetComponent<Collider> ().gameObject.transform.name == "bowl4") {
+				if (this.gameObject.transform.name == "colliderd" && col.gameObject.transform.name == "bowl4") {
 						Debug.Log ("colliderrrrr chal rha hai");
 						Destroy (GameObject.Find ("bowl4").GetComponent<Drag1> ());
 						GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
@@ -115,7 +115,7 @@ public class collider_scene8 : MonoBehaviour
 						GameObject.Find ("bowl5").GetComponent<BoxCollider> ().enabled = true;
 				}
 
-				if (this.gameObject.transform.name == "colliderd" && col.GetComponent<Collider> ().gameObject.transform.name == "bowl5") {
+				if (this.gameObject.transform.name == "colliderd" && col.gameObject.transform.name == "bowl5") {
 						Debug.Log ("colliderrrrr chal rha hai");
 						Destroy (GameObject.Find ("bowl5").GetComponent<Drag1> ());
 						GameObject.Find ("hand1").GetComponent<SpriteRenderer> ().enabled = false;
@@ -134,7 +134,7 @@ public class collider_scene8 : MonoBehaviour
 						GameObject.Find ("oven").GetComponent<tk2dButton> ().enabled = true;
 						GameObject.Find ("oven").GetComponent<BoxCollider> ().enabled = true;
 				}
-				if (this.gameObject.transform.name == "colliderd1" && col.GetComponent<Collider> ().gameObject.transform.name == "pizza_try") {
+				if (this.gameObject.transform.name == "colliderd1" && col.gameObject.transform.name == "pizza_try") {
 						Debug.Log ("colliderrrrr chal rha hai");
 
 						Destroy (GameObject.Find ("pizza_try").GetComponent<Drag1> ());
@@ -158,7 +158,7 @@ public class collider_scene8 : MonoBehaviour
 						GameObject.Find ("open_oven").GetComponent<BoxCollider> ().enabled = true;
 				}
 
-				if (this.gameObject.transform.name == "colliderd2" && col.GetComponent<Collider> ().gameObject.transform.name == "piza") {
+				if (this.gameObject.transform.name == "colliderd2" && col.gameObject.transform.name == "piza") {
 						Debug.Log ("colliderrrrr chal rha hai");
 
 						Destroy (GameObject.Find ("piza").GetComponent<Drag1> ());
