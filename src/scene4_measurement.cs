@@ -7,7 +7,7 @@ public class scene4_measurement : MonoBehaviour {
 	/// Each flag starts one digit counter in Update and is never cleared, so a counter keeps
 	/// running until it reaches its limit.
 	/// </summary>
-	bool stopCounter,stopCounter1,stopCounter2;
+	bool startCounter,startCounter1,startCounter2;
 
 	void Start () {
 		Camera.main.aspect = 3f/2f;
@@ -49,7 +49,7 @@ public class scene4_measurement : MonoBehaviour {
 		yield return new WaitForSeconds(1.3f);
 		// The flag is set after the hand has finished turning, so the digits climb only while the
 		// tape moves.
-		stopCounter = true;
+		startCounter = true;
 		GameObject.Find ("inchi").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("csound").GetComponent<AudioSource>().Play ();
 		iTween.MoveTo (GameObject.Find ("tap"), iTween.Hash("x",1.22f, "easetype", iTween.EaseType.linear,"speed",2f,"islocal",true));
@@ -76,7 +76,7 @@ public class scene4_measurement : MonoBehaviour {
 		GameObject.Find ("shoulder_button").GetComponent<tk2dButton>().enabled=false;
 		iTween.RotateTo (GameObject.Find ("inches_hand"), iTween.Hash("z", 0f, "easetype", iTween.EaseType.linear, "speed", 20f, "islocal", true));
 		yield return new WaitForSeconds(1.3f);
-		stopCounter1 = true;
+		startCounter1 = true;
 		GameObject.Find ("inchi").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("csound").GetComponent<AudioSource>().Play ();
 		iTween.MoveTo (GameObject.Find ("tap"), iTween.Hash("x",1.22f, "easetype", iTween.EaseType.linear,"speed",2f,"islocal",true));
@@ -102,7 +102,7 @@ public class scene4_measurement : MonoBehaviour {
 		// A negative angle turns the hand the other way from the frill and shoulder readings.
 		iTween.RotateTo (GameObject.Find ("inches_hand"), iTween.Hash("z", -15.5f, "easetype", iTween.EaseType.linear, "speed", 20f, "islocal", true));
 		yield return new WaitForSeconds(1.3f);
-		stopCounter2 = true;
+		startCounter2 = true;
 		GameObject.Find ("inchi").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("csound").GetComponent<AudioSource>().Play ();
 		// The shirt reading sends the tape further out, to 2.0 against 1.22, before it returns to
@@ -130,24 +130,24 @@ public class scene4_measurement : MonoBehaviour {
 	/// must hold a number or float.Parse throws.
 	/// </summary>
 	void Update () {
-		float s = float.Parse (GameObject.Find ("digits").GetComponent<tk2dTextMesh>().text.ToString ());
+		float s = float.Parse (GameObject.Find ("digits").GetComponent<tk2dTextMesh>().text);
 		// This adds 1 per frame, so the speed depends on frame rate; the limit of 34 is checked
 		// before the increment, so the count stops exactly at 34.
-		if (stopCounter==true&&s <34) 
+		if (startCounter==true&&s <34) 
 		{
 			s+=1;
 			GameObject.Find ("digits").GetComponent<tk2dTextMesh>().text=s.ToString() ;
 		}
-		float s1 = float.Parse (GameObject.Find ("digits1").GetComponent<tk2dTextMesh>().text.ToString ());
+		float s1 = float.Parse (GameObject.Find ("digits1").GetComponent<tk2dTextMesh>().text);
 		// Stops at 42.
-		if (stopCounter1==true&&s1 <42) 
+		if (startCounter1==true&&s1 <42) 
 		{
 			s1+=1;
 			GameObject.Find ("digits1").GetComponent<tk2dTextMesh>().text=s1.ToString() ;
 		}
-		float s2 = float.Parse (GameObject.Find ("digits2").GetComponent<tk2dTextMesh>().text.ToString ());
+		float s2 = float.Parse (GameObject.Find ("digits2").GetComponent<tk2dTextMesh>().text);
 		// Stops at 45.
-		if (stopCounter2==true&&s2 <45) 
+		if (startCounter2==true&&s2 <45) 
 		{
 			s2+=1;
 			GameObject.Find ("digits2").GetComponent<tk2dTextMesh>().text=s2.ToString() ;
