@@ -43,20 +43,21 @@ public class scen8 : MonoBehaviour {
 	/// <summary>
 	/// Thumbnail handler. num picks both the category and the item in one range: 1-12 dress
 	/// pattern, 13-24 hair, 25-36 earring, 37-48 necklace. Any other value still plays the click
-	/// and is stored, but no branch in hello matches, so nothing changes and no sparkle plays.
+	/// and is stored, but no branch in apply_texture matches, so nothing changes and no sparkle
+	/// plays.
 	/// </summary>
 	public void select_texture(int num)
 	{
 		// The click plays at once, before the sprite swap that follows after a short delay.
 		GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
 		// The choice goes through the shared GameManager rather than as a coroutine argument.
-		// hello reads it before its first yield, which runs synchronously inside StartCoroutine,
-		// so each call branches on its own num.
+		// apply_texture reads it before its first yield, which runs synchronously inside
+		// StartCoroutine, so each call branches on its own num.
 		GameManager.Instance.texture_selected = num;
 		// Nothing stops an earlier run. Quick repeated taps start overlapping coroutines, and each
 		// one still applies its own choice. Because all branches wait the same amount, the last tap
 		// lands last.
-		StartCoroutine (hello ());
+		StartCoroutine (apply_texture ());
 	}
 
 	/// <summary>
@@ -65,7 +66,7 @@ public class scen8 : MonoBehaviour {
 	/// sorting. Each branch waits, swaps, waits again, and then fires the effects, so the effect
 	/// follows the visible change.
 	/// </summary>
-	IEnumerator  hello ()
+	IEnumerator  apply_texture ()
 	{
 
 		// Dress patterns use source objects named "texture1 (k)" with k = num - 1. For example, 1
@@ -541,8 +542,8 @@ public class scen8 : MonoBehaviour {
 		// The target index must be set before the load. The loading scene reads SceneNumber to
 		// decide where to go next, and 11 is the destination used here.
 		LoadingScene.SceneNumber= 11;
-		// This replaces the current scene, so this controller and any hello coroutines still
-		// running end with it.
+		// This replaces the current scene, so this controller and any apply_texture coroutines
+		// still running end with it.
 		Application.LoadLevel ("LoadingScene");
 	}
 
