@@ -6,7 +6,6 @@ using UnityEngine;
 /// reference.
 /// </summary>
 public class scene7_sketching1 : MonoBehaviour {
-	private GameObject[] objs;
 	void Start () {
 		// The camera is fixed at a 3:2 aspect whatever the screen's ratio, which may stretch the
 		// view.
@@ -160,8 +159,7 @@ public class scene7_sketching1 : MonoBehaviour {
 	{
 		// Only objects active at this moment are found by tag; inactive dots stay without
 		// colliders. An empty result leaves the loop doing nothing.
-		objs=GameObject.FindGameObjectsWithTag("dotss2");
-		foreach(GameObject obj in objs)
+		foreach(GameObject obj in GameObject.FindGameObjectsWithTag("dotss2"))
 		{
 			obj.GetComponent<BoxCollider>().enabled=true;
 		}
